@@ -138,7 +138,7 @@ namespace WindowsFormsAppHID
 
             NullFX.CRC.Crc32.ComputeChecksum(arrayAsAscii);
 
-            Crc16.Standard.ComputeChecksum(arrayAsAscii);
+            Crc16.ComputeChecksum(Crc16Algorithm.Standard, arrayAsAscii);
         }
 
         private IContainer components = null;

@@ -149,6 +149,12 @@ namespace WindowsFormsAppHID
         /* 窗体关闭事件 */
         private void FormCloseing(object sender, System.Windows.Forms.FormClosingEventArgs e)
         {
+            // The Application.Exit() below closes this form again; under Mono that nested close
+            // would run this handler again without end, so it returns at once as on .NET.
+            if (e.CloseReason == CloseReason.ApplicationExitCall)
+            {
+                return;
+            }
             // Closing is held back while the device is closed, the threads are stopped and the
             // settings are saved, then allowed.
             e.Cancel = true;
@@ -515,25 +521,30 @@ namespace WindowsFormsAppHID
                     }
 
                     /* rt插入文本 */
-                    lock (richTextBoxRx)
+                    // Written on the UI thread: under Mono a scroll from this thread deadlocks
+                    // with the UI thread's message loop.
+                    this.Invoke((MethodInvoker)delegate
                     {
-                        if (checkBoxAtuoWrap.Checked)
+                        lock (richTextBoxRx)
                         {
-                            sbTemp.Append(Environment.NewLine);
-                            DateTime dtNow = DateTime.Now;
-                            // Produces a line such as "[14:03:07 52]Rx:" wrapped in newlines; the
-                            // milliseconds are not zero-padded.
-                            string strTime = string.Format("{0}[{1}{2}]Rx:{0}", Environment.NewLine, dtNow.ToString("HH:mm:ss"), " " + dtNow.Millisecond);
-                            richTextBoxRx.SelectionColor = Color.Blue;
-                            richTextBoxRx.AppendText(strTime);
+                            if (checkBoxAtuoWrap.Checked)
+                            {
+                                sbTemp.Append(Environment.NewLine);
+                                DateTime dtNow = DateTime.Now;
+                                // Produces a line such as "[14:03:07 52]Rx:" wrapped in newlines; the
+                                // milliseconds are not zero-padded.
+                                string strTime = string.Format("{0}[{1}{2}]Rx:{0}", Environment.NewLine, dtNow.ToString("HH:mm:ss"), " " + dtNow.Millisecond);
+                                richTextBoxRx.SelectionColor = Color.Blue;
+                                richTextBoxRx.AppendText(strTime);
+                            }
+                            richTextBoxRx.SelectionColor = userCfg.foreColor;
+                            richTextBoxRx.AppendText(sbTemp.ToString());
+                            richTextBoxRx.ScrollToCaret();
                         }
-                        richTextBoxRx.SelectionColor = userCfg.foreColor;
-                        richTextBoxRx.AppendText(sbTemp.ToString());
-                        richTextBoxRx.ScrollToCaret();
-                    }
 
-                    FameNum += 1;
-                    this.lable_RxNum.Text = hidRxCnt.ToString();
+                        FameNum += 1;
+                        this.lable_RxNum.Text = hidRxCnt.ToString();
+                    });
                 }
             }
             catch (Exception)
