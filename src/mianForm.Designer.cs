@@ -758,7 +758,7 @@ namespace WindowsFormsAppHID
             this.AutoScaleDimensions = new System.Drawing.SizeF(192F, 192F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Dpi;
             this.AutoScroll = true;
-            this.AutoSize = true;
+            this.AutoSize = false;
             this.ClientSize = new System.Drawing.Size(1173, 824);
             this.Controls.Add(this.tableLayoutPanelAll);
             this.Controls.Add(this.statusStrip1);

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -72,13 +73,14 @@ namespace WindowsFormsAppHID.Tests
         public static string Modal(Action open, Action<Form> answer = null)
         {
             string title = null;
+            Form box = null;
             int before = Application.OpenForms.Count;
             System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 if (Application.OpenForms.Count <= before) return;
                 timer.Stop();
-                Form box = Application.OpenForms[Application.OpenForms.Count - 1];
+                box = Application.OpenForms[Application.OpenForms.Count - 1];
                 title = box.Text;
                 answer?.Invoke(box);
                 if (box.Visible) box.Close();
@@ -86,14 +88,52 @@ namespace WindowsFormsAppHID.Tests
             timer.Start();
             open();
             timer.Stop();
+            // The program's own dialogs are disposed here: under Mono one left to the finalizer
+            // crashes the process.
+            if (box != null && box.GetType().Assembly == typeof(mianForm).Assembly)
+            {
+                box.Dispose();
+            }
             Pump(50);
             return title;
         }
 
+        /// <summary>
+        /// Unplugs the stand-in's devices until the result is disposed.
+        /// </summary>
+        public static IDisposable Unplug()
+        {
+            string flag = Path.Combine(Path.GetTempPath(), "winhid-unplugged");
+            Environment.SetEnvironmentVariable("WINHID_UNPLUG", flag);
+            File.WriteAllText(flag, "");
+            return new Unplugged { Flag = flag };
+        }
+
+        private sealed class Unplugged : IDisposable
+        {
+            public string Flag;
+            public void Dispose() => File.Delete(Flag);
+        }
+
+        /// <summary>
+        /// Closes the form. The send and display threads that a disconnect left waiting on the
+        /// form's static events are woken until they have ended, so that they take no event
+        /// meant for the next test's form.
+        /// </summary>
         public void Dispose()
         {
             Form.Close();
             Pump(50);
+            foreach (string name in new[] { "hidTxEvent", "hidRxEvent" })
+            {
+                AutoResetEvent signal = (AutoResetEvent)typeof(mianForm).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+                for (int i = 0; i < 10; i++)
+                {
+                    signal.Set();
+                    Pump(10);
+                }
+                signal.Reset();
+            }
         }
     }
 }

@@ -1,0 +1,236 @@
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
+using Xunit;
+
+namespace WindowsFormsAppHID.Tests
+{
+    /// <summary>
+    /// The device jobs against the stand-in's two loopback devices: every output report comes
+    /// back as the next input report.
+    /// </summary>
+    public class DeviceTests
+    {
+        private static string Rx(AppDriver app) => app.Get<RichTextBox>("richTextBoxRx").Text;
+
+        private static string[] RxLines(AppDriver app, int count)
+        {
+            Assert.True(AppDriver.Until(() => Regex.Matches(Rx(app), @"\]Rx:").Count >= count), Rx(app));
+            return Rx(app).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
+        }
+
+        private static void Select(AppDriver app, int index)
+        {
+            app.Click("toolStripComboBoxDevices");
+            app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox.SelectedIndex = index;
+            AppDriver.Pump(50);
+        }
+
+        [Fact]
+        public void J2_ClickRescansAndChoosingTheSecondShowsItsIds()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                ComboBox devices = app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox;
+                devices.Items.Clear();
+                app.Click("toolStripComboBoxDevices");
+                Assert.Equal(new object[] { @"vid_1209&pid_0001#7&1a2b3c4d&0&000", @"vid_1209&pid_0002#7&5e6f7a8b&0&000" }, devices.Items.Cast<object>());
+                devices.SelectedIndex = 1;
+                Assert.Equal("1209", app.Text("lableVID"));
+                Assert.Equal("0002", app.Text("lablePID"));
+                Assert.True(app.Get<Button>("buttonConnect").Enabled);
+            }
+        }
+
+        [Fact]
+        public void J3_ConnectShowsTheDeviceAndDisconnectClosesIt()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                Select(app, 1);
+                app.Click("buttonConnect");
+                Assert.Equal("已连接", app.Text("toolStripStatusLabelStatus"));
+                Assert.Equal("断开", app.Text("buttonConnect"));
+                Assert.Equal("Stand-in/Loopback 32/200/SN0002", app.Text("toolStripStatusLabelInfo"));
+                Assert.Equal("32", app.Text("toolStripTextBoxPackLen"));
+
+                app.Click("buttonConnect");
+                Assert.Equal("已断开", app.Text("toolStripStatusLabelStatus"));
+                Assert.Equal("连接", app.Text("buttonConnect"));
+                Assert.Equal("", app.Text("toolStripStatusLabelInfo"));
+
+                Select(app, 0);
+                app.Click("buttonConnect");
+                Assert.Equal("64", app.Text("toolStripTextBoxPackLen"));
+            }
+        }
+
+        [Fact]
+        public void J3_ADeviceThatIsGoneFailsToConnect()
+        {
+            using (AppDriver app = new AppDriver())
+            using (AppDriver.Unplug())
+            {
+                Assert.Equal("^..^", AppDriver.Modal(() => app.Click("buttonConnect")));
+                Assert.Equal("连接失败", app.Text("toolStripStatusLabelStatus"));
+                Assert.Equal("连接", app.Text("buttonConnect"));
+            }
+        }
+
+        [Fact]
+        public void J4_SendWhileDisconnectedConnectsAndSendsHexAndText()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Click("buttonSend");
+                Assert.Equal("已连接", app.Text("toolStripStatusLabelStatus"));
+                Assert.Equal("00 01 02 03 04 05 06 07 08 00", RxLines(app, 1)[1].Substring(0, 29));
+                Assert.Equal("9", app.Text("lable_TxNum"));
+
+                app.Get<CheckBox>("checkBoxHexTx").Checked = false;
+                app.Get<CheckBox>("checkBoxHexRx").Checked = false;
+                app.Get<TextBox>("textBoxSend").Text = "你好 HID";
+                app.Click("buttonSend");
+                Assert.StartsWith("你好 HID\0", RxLines(app, 2)[3]);
+                Assert.Equal("19", app.Text("lable_TxNum"));
+            }
+        }
+
+        [Fact]
+        public void J4_ALongSendIsCutIntoZeroPaddedReports()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Get<TextBox>("textBoxSend").Text = string.Join(" ", Enumerable.Range(0, 150).Select(i => (i % 256).ToString("X2")));
+                app.Click("buttonSend");
+                // Three reports of 64 come back; the display may show only the last of reports
+                // that arrive together, which is 22 bytes and 42 zeros.
+                Assert.True(AppDriver.Until(() => app.Text("lable_RxNum") == "192" && Rx(app).Contains("80 81 82")));
+                Assert.Equal("150", app.Text("lable_TxNum"));
+                string last = RxLines(app, 1).Last();
+                Assert.StartsWith("80 81 82 83 84 85 86 87 88 89 8A 8B 8C 8D 8E 8F 90 91 92 93 94 95 00 00", last);
+                Assert.Equal(new string('0', 42 * 2), last.Substring(66).Replace(" ", ""));
+            }
+        }
+
+        [Fact]
+        public void J4_AnEmptySendOrNoDeviceWarnsAndSendsNothing()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Get<TextBox>("textBoxSend").Text = " ";
+                Assert.Equal("^?^", AppDriver.Modal(() => app.Click("buttonSend")));
+                Assert.Equal("0", app.Text("lable_TxNum"));
+            }
+            using (AppDriver.Unplug())
+            using (AppDriver app = new AppDriver())
+            {
+                Assert.Empty(app.Get<ToolStripComboBox>("toolStripComboBoxDevices").Items);
+                Assert.Equal("^..^", AppDriver.Modal(() => app.Click("buttonSend")));
+                Assert.Equal("0", app.Text("lable_TxNum"));
+            }
+        }
+
+        [Fact]
+        public void J5_ReceiveIsShownCutAtTheDisplayLength()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Form.userCfg.showLength = 4;
+                app.Click("buttonSend");
+                string[] lines = RxLines(app, 1);
+                Assert.Matches(@"^\[\d\d:\d\d:\d\d \d{1,3}\]Rx:$", lines[0]);
+                Assert.Equal("00 01 02 03...", lines[1]);
+                Assert.Equal("64", app.Text("lable_RxNum"));
+
+                app.Get<CheckBox>("checkBoxAtuoWrap").Checked = false;
+                app.Click("buttonSend");
+                Assert.True(AppDriver.Until(() => Rx(app).EndsWith("03...\n00 01 02 03...")), Rx(app));
+                Assert.Equal("128", app.Text("lable_RxNum"));
+            }
+        }
+
+        [Fact]
+        public void J6_SendEchoLogsEachSendInBlue()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Click("toolStripMenuItemSendLog");
+                Assert.True(app.Form.userCfg.sendLog);
+                app.Click("buttonSend");
+                RichTextBox rx = app.Get<RichTextBox>("richTextBoxRx");
+                Assert.Matches(@"^\n\[\d\d:\d\d:\d\d \d{1,3}\]Tx:\n00 01 02 03 04 05 06 07 08\n", rx.Text);
+                rx.Select(2, 1);
+                Assert.Equal(System.Drawing.Color.Blue.ToArgb(), rx.SelectionColor.ToArgb());
+            }
+        }
+
+        [Fact]
+        public void J7_AutoSendRepeatsAtTheIntervalUntilStopped()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Click("toolStripMenuItemAutoSend");
+                Assert.Equal("自动发送", app.Text("buttonSend"));
+                app.Form.userCfg.autoSendInterval = 100;
+                app.Click("buttonSend");
+                Assert.Equal("停止发送", app.Text("buttonSend"));
+                Assert.Equal(100, app.Get<Timer>("timerAtuoSend").Interval);
+                Assert.True(AppDriver.Until(() => app.Text("lable_TxNum") == "27"));
+
+                app.Click("buttonSend");
+                Assert.Equal("自动发送", app.Text("buttonSend"));
+                string sent = app.Text("lable_TxNum");
+                AppDriver.Pump(300);
+                Assert.Equal(sent, app.Text("lable_TxNum"));
+
+                app.Click("toolStripMenuItemAutoSend");
+                Assert.Equal("发送", app.Text("buttonSend"));
+            }
+        }
+
+        [Fact]
+        public void J8_ClearReceiveClearSendAndResetCounters()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Click("buttonSend");
+                RxLines(app, 1);
+                app.Click("buttonClearRx");
+                Assert.Equal("", Rx(app));
+                Assert.Equal("0", app.Text("lable_RxNum"));
+                Assert.Equal("9", app.Text("lable_TxNum"));
+
+                app.Click("buttonClearTx");
+                Assert.Equal("", app.Text("textBoxSend"));
+                Assert.Equal("0", app.Text("lable_TxNum"));
+
+                app.Get<TextBox>("textBoxSend").Text = "01";
+                app.Click("buttonSend");
+                Assert.True(AppDriver.Until(() => app.Text("lable_RxNum") == "64"));
+                app.Click("toolStripStatusLabelClear");
+                Assert.Equal("0", app.Text("lable_RxNum"));
+                Assert.Equal("0", app.Text("lable_TxNum"));
+            }
+        }
+
+        [Fact]
+        public void J13_UnplugWhileConnectedDisconnectsAndReconnectWorks()
+        {
+            using (AppDriver app = new AppDriver())
+            {
+                app.Click("buttonConnect");
+                using (AppDriver.Unplug())
+                {
+                    Assert.True(AppDriver.Until(() => app.Text("toolStripStatusLabelStatus") == "已断开"));
+                    Assert.Equal("连接", app.Text("buttonConnect"));
+                }
+                app.Click("buttonConnect");
+                Assert.Equal("已连接", app.Text("toolStripStatusLabelStatus"));
+                app.Click("buttonSend");
+                Assert.StartsWith("00 01 02", RxLines(app, 1)[1]);
+            }
+        }
+    }
+}
