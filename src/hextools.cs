@@ -72,7 +72,8 @@ namespace Utility
         }
 
         /// <summary>
-        /// One byte from one or two hex digits: "1f" gives 0x1F. Anything else throws.
+        /// One byte from its hex digits: "1f" gives 0x1F. Text that is not a hex number, or one
+        /// above FF, throws.
         /// </summary>
         public static byte HexToByte(string hex)
         {

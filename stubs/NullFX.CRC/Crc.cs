@@ -17,7 +17,7 @@ namespace NullFX.CRC
 
     public static class Crc8
     {
-        public static byte ComputeChecksum(params byte[] bytes)
+        public static byte ComputeChecksum(byte[] bytes)
         {
             return (byte)Checksum.Compute(StandardDefinitions.CRC8_DVBS2, bytes);
         }
@@ -36,7 +36,7 @@ namespace NullFX.CRC
             StandardDefinitions.CRC16_MODBUS,
         };
 
-        public static ushort ComputeChecksum(Crc16Algorithm algorithm, params byte[] bytes)
+        public static ushort ComputeChecksum(Crc16Algorithm algorithm, byte[] bytes)
         {
             return (ushort)Checksum.Compute(definitions[(int)algorithm], bytes);
         }
@@ -44,7 +44,7 @@ namespace NullFX.CRC
 
     public static class Crc32
     {
-        public static uint ComputeChecksum(params byte[] bytes)
+        public static uint ComputeChecksum(byte[] bytes)
         {
             return Checksum.Compute(StandardDefinitions.CRC32_ISOHDLC, bytes);
         }
