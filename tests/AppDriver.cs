@@ -4,7 +4,6 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
-using WindowsFormsAppHID;
 
 namespace WindowsFormsAppHID.Tests
 {
@@ -16,6 +15,10 @@ namespace WindowsFormsAppHID.Tests
     {
         public readonly mianForm Form;
 
+        /// <summary>
+        /// Shows a new main form; with defaults, the program's own ConfigFileReset first writes
+        /// the default settings, so that each test starts from them.
+        /// </summary>
         public AppDriver(bool defaults = true)
         {
             Form = new mianForm();

@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Windows.Forms;
 using Xunit;
 
@@ -6,11 +7,17 @@ namespace WindowsFormsAppHID.Tests
     public class StartTests
     {
         [Fact]
-        public void J1_MainWindowLoadsAndSelectsAStandInDevice()
+        public void J1_FirstStartWritesTheDefaultsAndSelectsAStandInDevice()
         {
-            using (AppDriver app = new AppDriver())
+            // Settings from another version count as a first run.
+            SettingsBase settings = (SettingsBase)typeof(mianForm).Assembly.GetType("WindowsFormsAppHID.Properties.Settings").GetProperty("Default").GetValue(null);
+            settings["version"] = "V1.0.0";
+            settings["sendStr"] = "FF";
+            using (AppDriver app = new AppDriver(false))
             {
                 Assert.Equal("HID Plus V2.0.5", app.Form.Text);
+                Assert.Equal("V2.0.5", settings["version"]);
+                Assert.Equal("00 01 02 03 04 05 06 07 08", app.Text("textBoxSend"));
                 ComboBox devices = app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox;
                 Assert.Equal(2, devices.Items.Count);
                 Assert.Equal(0, devices.SelectedIndex);
