@@ -220,7 +220,7 @@ namespace WindowsFormsAppHID
             // 
             this.toolStripComboBoxDevices.Name = "toolStripComboBoxDevices";
             this.toolStripComboBoxDevices.Size = new System.Drawing.Size(500, 42);
-            this.toolStripComboBoxDevices.Click += new System.EventHandler(this.toolStripComboBoxDevices_Click);
+            this.toolStripComboBoxDevices.DropDown += new System.EventHandler(this.toolStripComboBoxDevices_Click);
             this.toolStripComboBoxDevices.TextChanged += new System.EventHandler(this.toolStropComboxTextChanged);
             // 
             // toolStripMenuItem1

@@ -52,6 +52,10 @@ namespace WindowsFormsAppHID
         public mianForm()
         {
             InitializeComponent();
+            // Under Mono the report length box keeps the width of the first layout, made while it
+            // is still empty; a minimum of its designed width at 96 dpi (100 at the designer's
+            // 192 dpi) keeps it visible, and on .NET the box is never narrower than that.
+            toolStripTextBoxPackLen.TextBox.MinimumSize = new Size(50, 0);
 
             // Turns off the WinForms cross-thread check so the show and send threads can write
             // straight into controls.
@@ -390,10 +394,8 @@ namespace WindowsFormsAppHID
                 {
                     buttonConnect.Text = "连接";
 
-                    // Setting the abort flags does not release a thread blocked in WaitOne; the
-                    // display thread leaves its loop only after one more received report wakes it.
-                    ThreadShowAbort = true;     //先关接收线程,以防收到回报
-                    ThreadSendAbort = true;
+                    StopShowThread();     //先关接收线程,以防收到回报
+                    StopSendThread();
                     toolStripStatusLabelStatus.Text = "已断开";
                     toolStripStatusLabelStatus.ForeColor = Color.Red;
                     buttonConnect.BackColor = SystemColors.Control;
@@ -425,7 +427,7 @@ namespace WindowsFormsAppHID
 
         /// <summary>
         /// Called by the HID library when the device disappears. It resets the UI to disconnected
-        /// and stops the display loop, but leaves the send thread running.
+        /// and ends the display and send threads.
         /// </summary>
         private void HidDeviceRemoved(object sender, EventArgs e)
         {
@@ -434,7 +436,8 @@ namespace WindowsFormsAppHID
             buttonConnect.Text = "连接";
             buttonConnect.BackColor = SystemColors.Control;
             Hid_isConnected = false;
-            ThreadShowAbort = true;     //先关接收线程,以防收到回报
+            StopShowThread();     //先关接收线程,以防收到回报
+            StopSendThread();
             if (HID != null)
             {
                 HID.CloseDevice();

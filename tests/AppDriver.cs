@@ -118,25 +118,10 @@ namespace WindowsFormsAppHID.Tests
             public void Dispose() => File.Delete(Flag);
         }
 
-        /// <summary>
-        /// Closes the form. The send and display threads that a disconnect left waiting on the
-        /// form's static events are woken until they have ended, so that they take no event
-        /// meant for the next test's form.
-        /// </summary>
         public void Dispose()
         {
             Form.Close();
             Pump(50);
-            foreach (string name in new[] { "hidTxEvent", "hidRxEvent" })
-            {
-                AutoResetEvent signal = (AutoResetEvent)typeof(mianForm).GetField(name, BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
-                for (int i = 0; i < 10; i++)
-                {
-                    signal.Set();
-                    Pump(10);
-                }
-                signal.Reset();
-            }
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -20,21 +21,36 @@ namespace WindowsFormsAppHID.Tests
             return Rx(app).Split('\n').Select(l => l.Trim()).Where(l => l != "").ToArray();
         }
 
+        /// <summary>Opens the device list as a click on its arrow does.</summary>
+        private static ComboBox OpenList(AppDriver app)
+        {
+            ComboBox devices = app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox;
+            devices.DroppedDown = true;
+            AppDriver.Pump(50);
+            return devices;
+        }
+
         private static void Select(AppDriver app, int index)
         {
-            app.Click("toolStripComboBoxDevices");
-            app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox.SelectedIndex = index;
+            ComboBox devices = OpenList(app);
+            devices.SelectedIndex = index;
+            devices.DroppedDown = false;
             AppDriver.Pump(50);
         }
 
+        /// <summary>Asserts that the connection's display and send threads have ended.</summary>
+        private static void AssertEnded(Thread show, Thread send)
+        {
+            Assert.True(AppDriver.Until(() => !show.IsAlive && !send.IsAlive));
+        }
+
         [Fact]
-        public void J2_ClickRescansAndChoosingTheSecondShowsItsIds()
+        public void J2_OpeningTheListRescansAndChoosingTheSecondShowsItsIds()
         {
             using (AppDriver app = new AppDriver())
             {
-                ComboBox devices = app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox;
-                devices.Items.Clear();
-                app.Click("toolStripComboBoxDevices");
+                app.Get<ToolStripComboBox>("toolStripComboBoxDevices").ComboBox.Items.Clear();
+                ComboBox devices = OpenList(app);
                 Assert.Equal(new object[] { @"vid_1209&pid_0001#7&1a2b3c4d&0&000", @"vid_1209&pid_0002#7&5e6f7a8b&0&000" }, devices.Items.Cast<object>());
                 devices.SelectedIndex = 1;
                 Assert.Equal("1209", app.Text("lableVID"));
@@ -53,12 +69,16 @@ namespace WindowsFormsAppHID.Tests
                 Assert.Equal("已连接", app.Text("toolStripStatusLabelStatus"));
                 Assert.Equal("断开", app.Text("buttonConnect"));
                 Assert.Equal("Stand-in/Loopback 32/200/SN0002", app.Text("toolStripStatusLabelInfo"));
-                Assert.Equal("32", app.Text("toolStripTextBoxPackLen"));
+                ToolStripTextBox packLen = app.Get<ToolStripTextBox>("toolStripTextBoxPackLen");
+                Assert.Equal("32", packLen.Text);
+                Assert.True(packLen.TextBox.Width >= TextRenderer.MeasureText(packLen.Text, packLen.Font).Width, packLen.TextBox.Width.ToString());
+                Thread show = app.Get<Thread>("Thread_Show"), send = app.Get<Thread>("Thread_Send");
 
                 app.Click("buttonConnect");
                 Assert.Equal("已断开", app.Text("toolStripStatusLabelStatus"));
                 Assert.Equal("连接", app.Text("buttonConnect"));
                 Assert.Equal("", app.Text("toolStripStatusLabelInfo"));
+                AssertEnded(show, send);
 
                 Select(app, 0);
                 app.Click("buttonConnect");
@@ -176,7 +196,7 @@ namespace WindowsFormsAppHID.Tests
                 app.Form.userCfg.autoSendInterval = 100;
                 app.Click("buttonSend");
                 Assert.Equal("停止发送", app.Text("buttonSend"));
-                Assert.Equal(100, app.Get<Timer>("timerAtuoSend").Interval);
+                Assert.Equal(100, app.Get<System.Windows.Forms.Timer>("timerAtuoSend").Interval);
                 Assert.True(AppDriver.Until(() => app.Text("lable_TxNum") == "27"));
 
                 app.Click("buttonSend");
@@ -221,10 +241,12 @@ namespace WindowsFormsAppHID.Tests
             using (AppDriver app = new AppDriver())
             {
                 app.Click("buttonConnect");
+                Thread show = app.Get<Thread>("Thread_Show"), send = app.Get<Thread>("Thread_Send");
                 using (AppDriver.Unplug())
                 {
                     Assert.True(AppDriver.Until(() => app.Text("toolStripStatusLabelStatus") == "已断开"));
                     Assert.Equal("连接", app.Text("buttonConnect"));
+                    AssertEnded(show, send);
                 }
                 app.Click("buttonConnect");
                 Assert.Equal("已连接", app.Text("toolStripStatusLabelStatus"));

@@ -108,7 +108,6 @@ namespace WindowsFormsAppHID.Tests
             using (AppDriver app = new AppDriver())
             {
                 app.Form.Size = new Size(1300, 950);
-                app.Click("toolStripComboBoxDevices");
                 app.Get<ToolStripComboBox>("toolStripComboBoxDevices").SelectedIndex = 1;
                 app.Click("buttonConnect");
                 app.Get<CheckBox>("checkBoxHexRx").Checked = false;
