@@ -22,10 +22,10 @@ namespace WindowsFormsAppHID
             new CRCMode{name="CRC8",algo= "x^8 + x^7 + x^6 + x^4 + x^2 + 1"},
 
             new CRCMode{name="CRC16-Standard", algo= "x^16 + x^15 + x^2 + 1"},
-            new CRCMode{name="CRC16-Ccitt", algo= "x^16 + x^15 + x^2 + 1"},
-            new CRCMode{name="CRC16-CcittKermit", algo= "x^16 + x^15 + x^2 + 1"},
-            new CRCMode{name="CRC16-Ccitt0xFFFF", algo= "x^16 + x^15 + x^2 + 1 initial CRC value of 0xffff"},
-            new CRCMode{name="CRC16-Ccitt0x1D0F", algo= "x^16 + x^15 + x^2 + 1 initial CRC value of 0x1D0F"},
+            new CRCMode{name="CRC16-Ccitt", algo= "x^16 + x^12 + x^5 + 1"},
+            new CRCMode{name="CRC16-CcittKermit", algo= "x^16 + x^12 + x^5 + 1"},
+            new CRCMode{name="CRC16-Ccitt0xFFFF", algo= "x^16 + x^12 + x^5 + 1 initial CRC value of 0xffff"},
+            new CRCMode{name="CRC16-Ccitt0x1D0F", algo= "x^16 + x^12 + x^5 + 1 initial CRC value of 0x1D0F"},
             new CRCMode{name="CRC16-Dnp", algo= "x^16 + x^13 + x^12 + x^11 + x^10 + x^8 + x^6 + x^5 + x^2 + 1"},
             new CRCMode{name="CRC16-Modbus", algo= "x^16 + x^15 + x^2 + 1 initial CRC value of 0xffff"},
             new CRCMode{name="CRC32", algo= "x^32 + x^26 + x^23 + x^22 + x^16 + x^12 + x^11 + x^10 + x^8 + x^7 + x^5 + x^4 + x^2 + x + 1"},
@@ -470,7 +470,7 @@ namespace WindowsFormsAppHID
         private static extern int GetPrivateProfileString(string section, string key, string def, System.Text.StringBuilder retval, int size, string filePath);
 
         //Read带有byte[]例子  
-        [System.Runtime.InteropServices.DllImport(" kernel32 ")]
+        [System.Runtime.InteropServices.DllImport("kernel32")]
         private static extern int GetPrivateProfileString(string section, string key, string defVal, Byte[] retVal, int size, string filePath);
 
 

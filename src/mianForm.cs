@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
@@ -43,7 +44,7 @@ namespace WindowsFormsAppHID
         private int thisTimeTXLen = 0;
         private int hidRxMaxPackLen = 64;
         private int hidTxMaxPackLen = 64;
-        private byte[] ReceiveBuff = new byte[1024];	//接收缓存
+        private ConcurrentQueue<byte[]> ReceiveBuff = new ConcurrentQueue<byte[]>();	//接收缓存
 
         private byte[] TxBuff = null;
         private Thread Thread_Send = null;
@@ -57,8 +58,8 @@ namespace WindowsFormsAppHID
             // 192 dpi) keeps it visible, and on .NET the box is never narrower than that.
             toolStripTextBoxPackLen.TextBox.MinimumSize = new Size(50, 0);
 
-            // Turns off the WinForms cross-thread check so the show and send threads can write
-            // straight into controls.
+            // Turns off the WinForms cross-thread check; the show, send and HID read threads still
+            // hand every change to a control to the UI thread with Invoke or BeginInvoke.
             Control.CheckForIllegalCrossThreadCalls = false;
             Setting = new SettingForm(this);
         }
@@ -76,8 +77,14 @@ namespace WindowsFormsAppHID
             {
                 userCfg = ConfigFileLoad();
             }
-            catch (Exception)
+            catch (System.Configuration.ConfigurationErrorsException ex)
             {
+                // Stored settings that can't be read are shown and their file dropped, so that the
+                // defaults are loaded as on a first start.
+                MessageBox.Show(ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                System.IO.File.Delete(((ex.InnerException as System.Configuration.ConfigurationErrorsException) ?? ex).Filename);
+                Properties.Settings.Default.Reload();
+                userCfg = ConfigFileLoad();
             }
             
             /* 根据配置文件初始化 */
@@ -396,6 +403,7 @@ namespace WindowsFormsAppHID
 
                     StopShowThread();     //先关接收线程,以防收到回报
                     StopSendThread();
+                    autoSendAbort();
                     toolStripStatusLabelStatus.Text = "已断开";
                     toolStripStatusLabelStatus.ForeColor = Color.Red;
                     buttonConnect.BackColor = SystemColors.Control;
@@ -426,11 +434,18 @@ namespace WindowsFormsAppHID
         }
 
         /// <summary>
-        /// Called by the HID library when the device disappears. It resets the UI to disconnected
-        /// and ends the display and send threads.
+        /// Called by the HID library when the device disappears. It resets the UI to disconnected,
+        /// stops auto send and ends the display and send threads.
         /// </summary>
         private void HidDeviceRemoved(object sender, EventArgs e)
         {
+            // Raised on the HID library's read thread; BeginInvoke lets that thread end, since
+            // CloseDevice waits for it.
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new EventHandler(HidDeviceRemoved), sender, e);
+                return;
+            }
             toolStripStatusLabelStatus.Text = "已断开";
             toolStripStatusLabelStatus.ForeColor = Color.Red;
             buttonConnect.Text = "连接";
@@ -438,6 +453,7 @@ namespace WindowsFormsAppHID
             Hid_isConnected = false;
             StopShowThread();     //先关接收线程,以防收到回报
             StopSendThread();
+            autoSendAbort();
             if (HID != null)
             {
                 HID.CloseDevice();
@@ -445,18 +461,15 @@ namespace WindowsFormsAppHID
         }
 
         /// <summary>
-        /// Runs on the HID library's callback thread. The report is copied into the shared
-        /// ReceiveBuff and the display thread is woken; a second report arriving before the display
-        /// runs overwrites the first.
+        /// Runs on the HID library's callback thread. The report is queued in ReceiveBuff and the
+        /// display thread is woken; reports arriving before the display runs wait there in order.
         /// </summary>
         public void HidDataReceived(object sender, report e)
         {
             int ReceiveLength = e.reportBuff.Length;
             try
             {
-                // ReceiveBuff holds 1024 bytes, so a report longer than that throws here and lands
-                // in the catch.
-                Array.Copy(e.reportBuff, 0, ReceiveBuff, 0, ReceiveLength);
+                ReceiveBuff.Enqueue(e.reportBuff);
                 hidRxCnt += (uint)ReceiveLength;
 
                 hidRxEvent.Set();
@@ -504,11 +517,22 @@ namespace WindowsFormsAppHID
                 while (ThreadShowAbort == false)
                 {
                     hidRxEvent.WaitOne();
+                    // Reports that arrive together set the event once, so one report is shown per
+                    // wake-up and the event is set again while more are queued.
+                    byte[] ReceiveData;
+                    if (!ReceiveBuff.TryDequeue(out ReceiveData))
+                    {
+                        continue;
+                    }
+                    if (!ReceiveBuff.IsEmpty)
+                    {
+                        hidRxEvent.Set();
+                    }
 
                     StringBuilder sbTemp = new StringBuilder();
                     if (checkBoxHexRx.Checked)
                     {
-                        sbTemp.Append(hextools.Hex2String(ReceiveBuff, userCfg.showLength, " "));
+                        sbTemp.Append(hextools.Hex2String(ReceiveData, userCfg.showLength, " "));
                         // "..." marks that only the first showLength bytes of the report were
                         // shown.
                         if (userCfg.showLength < hidRxMaxPackLen)
@@ -518,9 +542,8 @@ namespace WindowsFormsAppHID
                     }
                     else
                     {
-                        // Text mode decodes the whole 1024-byte buffer, not just the last report
-                        // length, so bytes from earlier longer reports can show up.
-                        sbTemp.Append(Encoding.Default.GetString(ReceiveBuff));
+                        // Text mode decodes the whole report, its zero padding included.
+                        sbTemp.Append(Encoding.Default.GetString(ReceiveData));
                     }
 
                     /* rt插入文本 */
@@ -669,8 +692,7 @@ namespace WindowsFormsAppHID
                     richTextBoxRx.ScrollToCaret();
                 }
             }
-            // Must stay last so TxBuff and thisTimeTXLen are fully set before the send thread
-            // reads them.
+            // Must stay last so TxBuff is fully set before the send thread reads it.
             hidTxEvent.Set();
         }
         #endregion
@@ -709,11 +731,14 @@ namespace WindowsFormsAppHID
                 while (ThreadSendAbort == false)
                 {
                     hidTxEvent.WaitOne();
-                    if (TxBuff != null)
+                    // The message is taken once, so one that hidSend queues while it is written
+                    // neither takes its length nor is cleared below.
+                    byte[] sendBuff = TxBuff;
+                    if (sendBuff != null)
                     {
                         if (!autoSend)
                         {
-                            buttonSend.Enabled = false;
+                            this.Invoke((MethodInvoker)delegate { buttonSend.Enabled = false; });
                         }
 
                         // The scratch buffer is 1024 bytes, so a single report length above 1024
@@ -722,18 +747,21 @@ namespace WindowsFormsAppHID
                         // Splits the message into whole reports plus a remainder. Example: 150
                         // bytes with hidTxMaxPackLen 63 gives 2 full reports of 63 and a last
                         // report of 24 bytes.
-                        int hidPackNum = thisTimeTXLen / hidTxMaxPackLen;
-                        int hidPackLenRest = thisTimeTXLen % hidTxMaxPackLen;
+                        int hidPackNum = sendBuff.Length / hidTxMaxPackLen;
+                        int hidPackLenRest = sendBuff.Length % hidTxMaxPackLen;
                         int sendLength = 0;
 
                         for (int i = 0; i < hidPackNum; i++)
                         {
-                            Array.Copy(TxBuff, sendLength, tp, 0, hidTxMaxPackLen);
+                            Array.Copy(sendBuff, sendLength, tp, 0, hidTxMaxPackLen);
                             sendLength += hidTxMaxPackLen;
                             if(HID.SendBytes(tp, hidTxMaxPackLen, hidTxMaxPackLen) != Hid.HID_RETURN.SUCCESS)
                             {
-                                autoSendAbort();
-                                MessageBox.Show("出问题啦,再试一下吧", "^@^", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    autoSendAbort();
+                                    MessageBox.Show("出问题啦,再试一下吧", "^@^", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                });
                             }
                             // A short pause between consecutive reports so the device gets
                             // back-to-back writes with a small gap.
@@ -746,20 +774,23 @@ namespace WindowsFormsAppHID
                             // hidTxMaxPackLen instead of carrying bytes left over from the
                             // previous full report.
                             Array.Clear(tp, 0, 1024);
-                            Array.Copy(TxBuff, sendLength, tp, 0, hidPackLenRest);
+                            Array.Copy(sendBuff, sendLength, tp, 0, hidPackLenRest);
                             sendLength += hidPackLenRest;
                             if(HID.SendBytes(tp, hidPackLenRest, hidTxMaxPackLen) != Hid.HID_RETURN.SUCCESS)
                             {
-                                autoSendAbort();
-                                MessageBox.Show("出问题啦,再试一下吧", "^@^", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                this.Invoke((MethodInvoker)delegate
+                                {
+                                    autoSendAbort();
+                                    MessageBox.Show("出问题啦,再试一下吧", "^@^", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                                });
                             }
 
                         }
 
                         // Clearing TxBuff marks the message as sent, so a stray hidTxEvent signal
-                        // does not send it again.
-                        TxBuff = null;
-                        buttonSend.Enabled = true;
+                        // does not send it again; a newer message is left for the next pass.
+                        Interlocked.CompareExchange(ref TxBuff, null, sendBuff);
+                        this.Invoke((MethodInvoker)delegate { buttonSend.Enabled = true; });
                     }
                     Thread.Sleep(1);
                 }
@@ -1020,7 +1051,8 @@ namespace WindowsFormsAppHID
 
         /// <summary>
         /// Stops the timer and restores the send button caption for the current mode. It is also
-        /// called from the send thread when a write fails.
+        /// called when the connection closes and, through Invoke, when the send thread's write
+        /// fails.
         /// </summary>
         private void autoSendAbort()
         {

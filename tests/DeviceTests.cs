@@ -112,7 +112,8 @@ namespace WindowsFormsAppHID.Tests
                 app.Get<CheckBox>("checkBoxHexRx").Checked = false;
                 app.Get<TextBox>("textBoxSend").Text = "你好 HID";
                 app.Click("buttonSend");
-                Assert.StartsWith("你好 HID\0", RxLines(app, 2)[3]);
+                // The zero padding ends the text in the box.
+                Assert.Equal("你好 HID", RxLines(app, 2)[3]);
                 Assert.Equal("19", app.Text("lable_TxNum"));
             }
         }
@@ -124,11 +125,13 @@ namespace WindowsFormsAppHID.Tests
             {
                 app.Get<TextBox>("textBoxSend").Text = string.Join(" ", Enumerable.Range(0, 150).Select(i => (i % 256).ToString("X2")));
                 app.Click("buttonSend");
-                // Three reports of 64 come back; the display may show only the last of reports
-                // that arrive together, which is 22 bytes and 42 zeros.
-                Assert.True(AppDriver.Until(() => app.Text("lable_RxNum") == "192" && Rx(app).Contains("80 81 82")));
+                // Three reports of 64 come back, the last of them 22 bytes and 42 zeros.
+                string[] lines = RxLines(app, 3);
+                Assert.Equal("192", app.Text("lable_RxNum"));
                 Assert.Equal("150", app.Text("lable_TxNum"));
-                string last = RxLines(app, 1).Last();
+                Assert.StartsWith("00 01 02", lines[1]);
+                Assert.StartsWith("40 41 42", lines[3]);
+                string last = lines[5];
                 Assert.StartsWith("80 81 82 83 84 85 86 87 88 89 8A 8B 8C 8D 8E 8F 90 91 92 93 94 95 00 00", last);
                 Assert.Equal(new string('0', 42 * 2), last.Substring(66).Replace(" ", ""));
             }
@@ -168,6 +171,16 @@ namespace WindowsFormsAppHID.Tests
                 app.Click("buttonSend");
                 Assert.True(AppDriver.Until(() => Rx(app).EndsWith("03...\n00 01 02 03...")), Rx(app));
                 Assert.Equal("128", app.Text("lable_RxNum"));
+
+                // Reports that arrive together are each shown, none overwritten by the next.
+                foreach (byte b in new byte[] { 0x11, 0x22, 0x33 })
+                {
+                    app.Form.HidDataReceived(null, new HidDevice.report(Enumerable.Repeat(b, 64).ToArray()));
+                }
+                Assert.True(AppDriver.Until(() => Rx(app).EndsWith("03...11 11 11 11...22 22 22 22...33 33 33 33...")), Rx(app));
+                // A report shorter than the display length shows only its own bytes.
+                app.Form.HidDataReceived(null, new HidDevice.report(new byte[] { 0x44, 0x44 }));
+                Assert.True(AppDriver.Until(() => Rx(app).EndsWith("33 33 33 33...44 44...")), Rx(app));
             }
         }
 
@@ -242,12 +255,18 @@ namespace WindowsFormsAppHID.Tests
             {
                 app.Click("buttonConnect");
                 Thread show = app.Get<Thread>("Thread_Show"), send = app.Get<Thread>("Thread_Send");
+                app.Click("toolStripMenuItemAutoSend");
+                app.Click("buttonSend");
                 using (AppDriver.Unplug())
                 {
                     Assert.True(AppDriver.Until(() => app.Text("toolStripStatusLabelStatus") == "已断开"));
                     Assert.Equal("连接", app.Text("buttonConnect"));
                     AssertEnded(show, send);
+                    // Auto send stops with the connection, so nothing more is counted as sent.
+                    Assert.Equal("自动发送", app.Text("buttonSend"));
+                    Assert.False(app.Get<System.Windows.Forms.Timer>("timerAtuoSend").Enabled);
                 }
+                app.Click("toolStripMenuItemAutoSend");
                 app.Click("buttonConnect");
                 Assert.Equal("已连接", app.Text("toolStripStatusLabelStatus"));
                 app.Click("buttonSend");

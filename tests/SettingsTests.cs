@@ -176,6 +176,8 @@ namespace WindowsFormsAppHID.Tests
                     Assert.Equal("x^16 + x^15 + x^2 + 1", polynomial.Text);
                     algo.SelectedIndex = 6;
                     Assert.StartsWith("x^16 + x^13 + x^12", polynomial.Text);
+                    algo.SelectedIndex = 2;
+                    Assert.Equal("x^16 + x^12 + x^5 + 1", polynomial.Text);
 
                     for (int i = 0; i < expected.Length; i++)
                     {
