@@ -1,5 +1,5 @@
 // Stand-in for the NullFX.CRC package, which no registry here serves: only the members that
-// FromTools.cs calls. The checksums are computed by the SabreTools.Hashing package.
+// FormTools.cs calls. The checksums are computed by the SabreTools.Hashing package.
 using SabreTools.Hashing.Checksum;
 
 namespace NullFX.CRC
