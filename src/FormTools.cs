@@ -420,7 +420,7 @@ namespace WindowsFormsAppHID
             if ((e.KeyChar >= 'a') && (e.KeyChar <= 'f')) return true;
             if ((e.KeyChar >= 'A') && (e.KeyChar <= 'F')) return true;
             // MAC input also accepts ':' as a separator. Copy (3) is not in this list, only paste.
-            if (e.KeyChar == (char)':') return true;
+            if (e.KeyChar == ':') return true;
             if (e.KeyChar == (char)22) return true;//'粘贴'
 
             return false;

@@ -209,8 +209,8 @@ namespace WindowsFormsAppHID
 
             bool hadTarget = false;
             int i = 0;
-            string cur_curVID = lableVID.Text.ToLower();
-            string cur_curPID = lablePID.Text.ToLower();
+            string curVID = lableVID.Text.ToLower();
+            string curPID = lablePID.Text.ToLower();
             foreach (string str in dev)
             {
                 // Only device paths in the "\\?\hid#vid_" form are listed, because VID and PID are
@@ -224,9 +224,9 @@ namespace WindowsFormsAppHID
                     toolStripComboBoxDevices.ComboBox.Items.Add(s2add);
 
                     /* 尝试选取历史设备 */
-                    if ((cur_curPID.Length * cur_curVID.Length) != 0)
+                    if ((curPID.Length * curVID.Length) != 0)
                     {
-                        if (str.Contains(cur_curVID) && str.Contains(cur_curPID))
+                        if (str.Contains(curVID) && str.Contains(curPID))
                         {
                             toolStripComboBoxDevices.ComboBox.SelectedIndex = i;
                             hadTarget = true;
@@ -466,11 +466,10 @@ namespace WindowsFormsAppHID
         /// </summary>
         public void HidDataReceived(object sender, report e)
         {
-            int ReceiveLength = e.reportBuff.Length;
             try
             {
                 ReceiveBuff.Enqueue(e.reportBuff);
-                hidRxCnt += (uint)ReceiveLength;
+                hidRxCnt += (uint)e.reportBuff.Length;
 
                 hidRxEvent.Set();
             }
@@ -743,7 +742,7 @@ namespace WindowsFormsAppHID
 
                         // The scratch buffer is 1024 bytes, so a single report length above 1024
                         // would overflow Array.Copy.
-                        byte[] tp = new byte[1024];
+                        byte[] packBuff = new byte[1024];
                         // Splits the message into whole reports plus a remainder. Example: 150
                         // bytes with hidTxMaxPackLen 63 gives 2 full reports of 63 and a last
                         // report of 24 bytes.
@@ -753,9 +752,9 @@ namespace WindowsFormsAppHID
 
                         for (int i = 0; i < hidPackNum; i++)
                         {
-                            Array.Copy(sendBuff, sendLength, tp, 0, hidTxMaxPackLen);
+                            Array.Copy(sendBuff, sendLength, packBuff, 0, hidTxMaxPackLen);
                             sendLength += hidTxMaxPackLen;
-                            if(HID.SendBytes(tp, hidTxMaxPackLen, hidTxMaxPackLen) != Hid.HID_RETURN.SUCCESS)
+                            if(HID.SendBytes(packBuff, hidTxMaxPackLen, hidTxMaxPackLen) != Hid.HID_RETURN.SUCCESS)
                             {
                                 this.Invoke((MethodInvoker)delegate
                                 {
@@ -773,10 +772,10 @@ namespace WindowsFormsAppHID
                             // The buffer is cleared so the short final report is zero-padded up to
                             // hidTxMaxPackLen instead of carrying bytes left over from the
                             // previous full report.
-                            Array.Clear(tp, 0, 1024);
-                            Array.Copy(sendBuff, sendLength, tp, 0, hidPackLenRest);
+                            Array.Clear(packBuff, 0, 1024);
+                            Array.Copy(sendBuff, sendLength, packBuff, 0, hidPackLenRest);
                             sendLength += hidPackLenRest;
-                            if(HID.SendBytes(tp, hidPackLenRest, hidTxMaxPackLen) != Hid.HID_RETURN.SUCCESS)
+                            if(HID.SendBytes(packBuff, hidPackLenRest, hidTxMaxPackLen) != Hid.HID_RETURN.SUCCESS)
                             {
                                 this.Invoke((MethodInvoker)delegate
                                 {
