@@ -45,7 +45,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J2_OpeningTheListRescansAndChoosingTheSecondShowsItsIds()
+        public void OpeningTheListRescansAndChoosingTheSecondShowsItsIds()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -60,7 +60,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J3_ConnectShowsTheDeviceAndDisconnectClosesIt()
+        public void ConnectShowsTheDeviceAndDisconnectClosesIt()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -87,7 +87,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J3_ADeviceThatIsGoneFailsToConnect()
+        public void ADeviceThatIsGoneFailsToConnect()
         {
             using (AppDriver app = new AppDriver())
             using (AppDriver.Unplug())
@@ -99,7 +99,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J4_SendWhileDisconnectedConnectsAndSendsHexAndText()
+        public void SendWhileDisconnectedConnectsAndSendsHexAndText()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -119,7 +119,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J4_ALongSendIsCutIntoZeroPaddedReports()
+        public void ALongSendIsCutIntoZeroPaddedReports()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -138,7 +138,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J4_AnEmptySendOrNoDeviceWarnsAndSendsNothing()
+        public void AnEmptySendOrNoDeviceWarnsAndSendsNothing()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -156,7 +156,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J5_ReceiveIsShownCutAtTheDisplayLength()
+        public void ReceiveIsShownCutAtTheDisplayLength()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -185,7 +185,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J6_SendEchoLogsEachSendInBlue()
+        public void SendEchoLogsEachSendInBlue()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -200,7 +200,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J7_AutoSendRepeatsAtTheIntervalUntilStopped()
+        public void AutoSendRepeatsAtTheIntervalUntilStopped()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -224,7 +224,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J8_ClearReceiveClearSendAndResetCounters()
+        public void ClearReceiveClearSendAndResetCounters()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -249,7 +249,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J13_UnplugWhileConnectedDisconnectsAndReconnectWorks()
+        public void UnplugWhileConnectedDisconnectsAndReconnectWorks()
         {
             using (AppDriver app = new AppDriver())
             {

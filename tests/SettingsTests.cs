@@ -18,7 +18,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J9_CustomSettingsStoreDisplayLengthAndInterval()
+        public void CustomSettingsStoreDisplayLengthAndInterval()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -51,7 +51,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J10_FontAndColoursApplyToBothBoxes()
+        public void FontAndColoursApplyToBothBoxes()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -78,7 +78,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J11_ResetWritesAndShowsTheDefaultsAfterOk()
+        public void ResetWritesAndShowsTheDefaultsAfterOk()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -103,7 +103,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J12_ClosingSavesAndTheNextStartRestores()
+        public void ClosingSavesAndTheNextStartRestores()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -140,7 +140,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J14_AboutShowsTheHistoryWithTheCaretAtItsEnd()
+        public void AboutShowsTheHistoryWithTheCaretAtItsEnd()
         {
             using (AppDriver app = new AppDriver())
             {
@@ -159,7 +159,7 @@ namespace WindowsFormsAppHID.Tests
         }
 
         [Fact]
-        public void J15_CrcToolComputesEveryAlgorithmFromHexOrText()
+        public void CrcToolComputesEveryAlgorithmFromHexOrText()
         {
             string[] expected = { "BC", "BB3D", "31C3", "2189", "29B1", "E5CC", "EA82", "4B37", "CBF43926" };
             using (AppDriver app = new AppDriver())

@@ -9,7 +9,7 @@ namespace WindowsFormsAppHID.Tests
     public class StartTests
     {
         [Fact]
-        public void J1_FirstStartOrUnreadableSettingsWriteTheDefaultsAndSelectAStandInDevice()
+        public void FirstStartOrUnreadableSettingsWriteTheDefaultsAndSelectAStandInDevice()
         {
             // Settings from another version count as a first run.
             SettingsBase settings = (SettingsBase)typeof(mianForm).Assembly.GetType("WindowsFormsAppHID.Properties.Settings").GetProperty("Default").GetValue(null);
